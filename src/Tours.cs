@@ -83,7 +83,7 @@ namespace ElteLin {
             list.Add(new SupportedLogFileType("HikeTech", "hiketech"));
             list.Add(new SupportedLogFileType("Holux M-241 Binary File", "holux"));
             list.Add(new SupportedLogFileType("Holux M-241 Download", "m241"));
-            list.Add(new SupportedLogFileType("Humminbird Tracks", "humminbirt_ht"));
+            list.Add(new SupportedLogFileType("Humminbird Tracks", "humminbird_ht"));
             list.Add(new SupportedLogFileType("Humminbird Waypoints and Routes", "humminbird"));
             list.Add(new SupportedLogFileType("IGN Rando", "ignrando"));
             list.Add(new SupportedLogFileType("IGO8", "igo8"));
@@ -101,7 +101,7 @@ namespace ElteLin {
             list.Add(new SupportedLogFileType("National Geographic Topo 2.x", "tpo2"));
             list.Add(new SupportedLogFileType("National Geographic Topo 3.x/4.x", "tpo3"));
             list.Add(new SupportedLogFileType("NaviGPS GT-11/BGT-11", "navilink"));
-            list.Add(new SupportedLogFileType("Navitel", "navitek_trk"));
+            list.Add(new SupportedLogFileType("Navitel", "navitel_trk"));
             list.Add(new SupportedLogFileType("NMEA 0183 Sentences", "nmea"));
             list.Add(new SupportedLogFileType("OziExplorer", "ozi"));
             list.Add(new SupportedLogFileType("PathAway Database for Palm/OS", "pathaway"));

@@ -31,12 +31,13 @@ namespace ElteLin.Database
 
         /// <summary>
         /// Finalizer only closes the connection; there is no Dispose, so the file stays open until
-        /// collection or process exit.
+        /// collection or process exit. At exit the connection may be finalized first, and only its
+        /// Dispose may be called again.
         /// </summary>
         ~Database()
         {
             if (Connection != null)
-                Connection.Close();
+                Connection.Dispose();
         }
 
         public static Database Instance
@@ -101,10 +102,9 @@ namespace ElteLin.Database
                     if (reader.Read())
                     {
                         string wholeString = reader.GetString(0);
-                        // Splitting on '\n' alone leaves a trailing '\r' on the first line of a
-                        // CRLF script.
+                        // The '\r' of a CRLF script is dropped from the first line.
                         string[] lines = wholeString.Split('\n');
-                        str = lines[0];
+                        str = lines[0].TrimEnd('\r');
                     }
                 }
             }
@@ -172,9 +172,8 @@ namespace ElteLin.Database
                         // differing only past the first decimal count as a tie, e.g. 12.34 and
                         // 12.31 both give 123.
                         score = (int)(reader.GetFloat(1) * 10);
-                        // oldScore starts at -1 to mark the first row; scaled scores below zero
-                        // would also take this branch and reset the rank to 1.
-                        if (oldScore < 0)
+                        // The first row takes rank 1; scores below zero keep counting.
+                        if (trueRank == 1)
                         {
                             rank = 1;
                             trueRank = 1;

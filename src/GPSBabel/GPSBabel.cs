@@ -84,11 +84,12 @@ namespace ElteLin.GPSBabel
                 }
 
                 // Read all the error data
-                while ((s = GPSBabelProcess.StandardOutput.ReadLine())!=null)
+                while ((s = GPSBabelProcess.StandardError.ReadLine())!=null)
                 {
                     output = output + s + "\n";
                 }
             }
+            output = output + GPSBabelProcess.StandardError.ReadToEnd();
 
             // Throw error if something went wrong
             if (output.Length>0)

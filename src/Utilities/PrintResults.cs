@@ -66,7 +66,7 @@ namespace ElteLin.Utilities
 			if (PageNum == 0)
 			{
 				// First page, have to print header stuff
-				Image img = Image.FromFile(Application.StartupPath + @"\PrintLogo.png");
+				Image img = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "PrintLogo.png"));
 				e.Graphics.DrawImage(img, e.MarginBounds.Left, yPos);
 				// Pixel height divided by dots per inch gives inches, and times 100 gives the
 				// default hundredths-of-an-inch page unit. For example, 300 px at 150 dpi gives
