@@ -9,7 +9,7 @@ namespace ElteLin
         /// <summary>
         /// Settings read at start; ToursAdvanced changes and saves them.
         /// </summary>
-        public static Configuration.Configuration Config = new Configuration.Configuration();
+        public static Configuration.Configuration Config;
 
         /// <summary>
         /// Name of the open event, set when an event is created or opened.
