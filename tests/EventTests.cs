@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SQLite;
+using System.Globalization;
 using System.IO;
 using System.Threading;
 using System.Xml;
@@ -130,6 +131,30 @@ namespace ElteLin.Tests
             Database.Database.Instance.GetTourLog(Convert.ToInt64(row["ID"]), ref log);
             Assert.Equal(3, log.Rows.Count);
             Assert.Contains(" C ", (string)log.Rows[2]["Entry"]);
+        }
+
+        [Fact]
+        public void ThresholdsReachTheEngineUnchangedUnderACommaCulture()
+        {
+            NewEvent("Comma");
+            string log = WriteLog("one.gpx", 0, 47.0, 47.0005, 47.001, 47.0015, 47.002);
+            ManualResetEvent done = new ManualResetEvent(false);
+            // Steps of 56 m are kept with 50.5 m as the small distance, but not with 505 m.
+            CultureInfo.DefaultThreadCurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                Engine.Engine.Instance.AddTour("Carl", "", log, "gpx", 50.5, 2, 1000.5, delegate(bool e) { done.Set(); });
+                Assert.True(done.WaitOne(60000));
+            }
+            finally
+            {
+                CultureInfo.DefaultThreadCurrentCulture = null;
+            }
+
+            DataTable tours = new DataTable();
+            Database.Database.Instance.GetTours(ref tours);
+            Assert.Equal(3.0, Convert.ToDouble(tours.Rows[0]["Score"]));
+            Assert.Equal(222.0, Convert.ToDouble(tours.Rows[0]["Total Distance (m)"]));
         }
 
         [Fact]

@@ -1,11 +1,25 @@
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using ElteLin.Forms;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
+[assembly: AssemblyFixture(typeof(ElteLin.Tests.TimerFixture))]
 
 namespace ElteLin.Tests
 {
+    /// <summary>
+    /// Mono aborts at exit when the runner's last work item makes the process's first timer while
+    /// it shuts down, so a timer is made before the tests.
+    /// </summary>
+    public class TimerFixture
+    {
+        public TimerFixture()
+        {
+            Task.Delay(1).Wait();
+        }
+    }
+
     public class SettingsTests
     {
         private static Control Find(Form form, string name)

@@ -56,8 +56,16 @@ namespace ElteLin.Configuration
             }
             // XmlSerializer restores values through the public setters, so only those three
             // properties persist.
-            Configuration c = (Configuration)serializer.Deserialize(writer);
-            writer.Close();
+            // The file is closed also when its XML can't be read.
+            Configuration c;
+            try
+            {
+                c = (Configuration)serializer.Deserialize(writer);
+            }
+            finally
+            {
+                writer.Close();
+            }
             return c;
         }
 

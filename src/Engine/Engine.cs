@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Globalization;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -90,24 +91,12 @@ namespace ElteLin.Engine
 
             EngineProcess = Process.Start(psi);
 
-            DateTime StartTime = DateTime.Now;
-            DateTime TimeoutTime = StartTime.AddSeconds(ENGINETIMEOUT);
-
-            while (EngineProcess.WaitForExit(1) == false)
+            // Output is read as it arrives, so the timeout below is checked while the engine runs.
+            // Only lines starting with "Error:" or "Message:" are kept; all other output is
+            // dropped. The error stream is read and dropped too, so the engine never blocks on it.
+            EngineProcess.OutputDataReceived += delegate(object sender, DataReceivedEventArgs e)
             {
-                if (DateTime.Now > TimeoutTime)
-                {
-                    // The field is cleared before throwing so IsRunning reports false after a
-                    // timeout.
-                    EngineProcess.Kill();
-                    EngineProcess = null;
-                    throw new Exception("Operation ran for too long and was aborted");
-                }
-                // This loop drains stdout until end of stream, so in practice it only returns once
-                // the engine closes its output. The timeout check above is only reached again
-                // after that. Only lines starting with "Error:" or "Message:" are kept; all other
-                // output is dropped.
-                while ((tempText = EngineProcess.StandardOutput.ReadLine()) != null)
+                if ((tempText = e.Data) != null)
                 {
                     if (tempText.StartsWith("Error:"))
                     {
@@ -118,8 +107,29 @@ namespace ElteLin.Engine
                         strOutput = strOutput + tempText + "\n";
                     }
                 }
+            };
+            EngineProcess.BeginOutputReadLine();
+            EngineProcess.BeginErrorReadLine();
+
+            DateTime StartTime = DateTime.Now;
+            DateTime TimeoutTime = StartTime.AddSeconds(ENGINETIMEOUT);
+
+            while (EngineProcess.WaitForExit(1) == false)
+            {
+                if (DateTime.Now > TimeoutTime)
+                {
+                    // The field is cleared before throwing so IsRunning reports false after a
+                    // timeout.
+                    EngineProcess.Kill();
+                    EngineProcess.Dispose();
+                    EngineProcess = null;
+                    throw new Exception("Operation ran for too long and was aborted");
+                }
             }
 
+            // Waiting without a timeout returns only once the last output line has been handled.
+            EngineProcess.WaitForExit();
+            EngineProcess.Dispose();
             EngineProcess = null;
 
             // Errors take precedence over messages: if any error line was seen, the collected
@@ -232,10 +242,10 @@ namespace ElteLin.Engine
             try
             {
                 // The -f log format value is inserted without quotes or escaping, unlike the other
-                // text values. With {5:g} to {7:g}, numbers are formatted using the current
-                // culture, so a decimal separator may be a comma.
+                // text values. With {5:g} to {7:g}, numbers are formatted in the invariant
+                // culture, so the decimal separator is always a dot.
                 string parameters = "-d \"{0}\" -o \"{1}\" -c \"{2}\" -f {3} -t \"{4}\" -D {5:g} -T {6:g} -L {7:g}";
-                string formattedparams = string.Format(parameters, EscapeArgument(DatabaseLocation), EscapeArgument(AddTourSettings.PlayerName), EscapeArgument(AddTourSettings.PlayerContactInfo), AddTourSettings.LogFileFormat, EscapeArgument(AddTourSettings.LogFilePath), AddTourSettings.SmallDistanceThreshold, AddTourSettings.SmallTimeThreshold, AddTourSettings.LargeDistanceThreshold);
+                string formattedparams = string.Format(CultureInfo.InvariantCulture, parameters, EscapeArgument(DatabaseLocation), EscapeArgument(AddTourSettings.PlayerName), EscapeArgument(AddTourSettings.PlayerContactInfo), AddTourSettings.LogFileFormat, EscapeArgument(AddTourSettings.LogFilePath), AddTourSettings.SmallDistanceThreshold, AddTourSettings.SmallTimeThreshold, AddTourSettings.LargeDistanceThreshold);
                 RunEngine(formattedparams);
             }
             catch (Exception ex)
@@ -254,9 +264,18 @@ namespace ElteLin.Engine
 
         public void Kill()
         {
-            if (EngineProcess != null)
+            // The run may end and clear the field at any moment, so a copy is used, and a process
+            // that has just exited or been released is left alone.
+            Process process = EngineProcess;
+            if (process != null)
             {
-                EngineProcess.Kill();
+                try
+                {
+                    process.Kill();
+                }
+                catch (InvalidOperationException)
+                {
+                }
             }
         }
 

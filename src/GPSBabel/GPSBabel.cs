@@ -72,6 +72,16 @@ namespace ElteLin.GPSBabel
             PI.RedirectStandardError = true;
             GPSBabelProcess = Process.Start(PI);
 
+            // Read all the error data as it arrives, so the loop below can check the deadline
+            GPSBabelProcess.ErrorDataReceived += delegate(object sender, DataReceivedEventArgs e)
+            {
+                if ((s = e.Data) != null)
+                {
+                    output = output + s + "\n";
+                }
+            };
+            GPSBabelProcess.BeginErrorReadLine();
+
             // Wait for gpsbabel process to finish (or Timeout)
             Timeout = DateTime.Now.AddSeconds(GPSBABELTIMEOUT);
             // Waiting one millisecond at a time lets the loop check the deadline while the
@@ -80,21 +90,20 @@ namespace ElteLin.GPSBabel
             {
                 if (DateTime.Now > Timeout)     //Gpsbabel took too long
                 {
+                    GPSBabelProcess.Kill();
+                    File.Delete(TempFile);
                     throw new Exception("Log file merge operation ran for too long and was aborted");
                 }
-
-                // Read all the error data
-                while ((s = GPSBabelProcess.StandardError.ReadLine())!=null)
-                {
-                    output = output + s + "\n";
-                }
             }
-            output = output + GPSBabelProcess.StandardError.ReadToEnd();
+            // Waiting without a timeout returns only once the last error line has been handled.
+            GPSBabelProcess.WaitForExit();
 
             // Throw error if something went wrong
             if (output.Length>0)
             {
-                // Any output from the converter counts as a failure and becomes the message.
+                // Any output from the converter counts as a failure and becomes the message; the
+                // temporary file is deleted, as the caller only gets a path on success.
+                File.Delete(TempFile);
                 throw new Exception(output);
             }
             else

@@ -72,6 +72,7 @@ namespace ElteLin.Utilities
 				// default hundredths-of-an-inch page unit. For example, 300 px at 150 dpi gives
 				// 200 units.
 				yPos += (img.Height / img.VerticalResolution) * 100;
+				img.Dispose();
 				yPos += 25;
 				e.Graphics.DrawString("Results For Event: " + Program.EventName, titleFont, foreCol, e.MarginBounds.Left, yPos);
 				yPos += titleHeight;
@@ -115,6 +116,8 @@ namespace ElteLin.Utilities
 				// Setting this makes PrintDocument raise PrintPage again for the next page.
 				e.HasMorePages = true;
 			}
+			font.Dispose();
+			titleFont.Dispose();
 		}
 
         /// <summary>

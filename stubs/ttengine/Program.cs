@@ -236,10 +236,10 @@ namespace TTEngine
             {
                 throw new Exception("The log holds no track points: " + options["-t"]);
             }
-            // Engine writes the thresholds in the current culture.
-            double smallDistance = double.Parse(options["-D"], CultureInfo.CurrentCulture);
-            double smallTime = double.Parse(options["-T"], CultureInfo.CurrentCulture);
-            double largeDistance = double.Parse(options["-L"], CultureInfo.CurrentCulture);
+            // Engine writes the thresholds in the invariant culture, with a dot before decimals.
+            double smallDistance = double.Parse(options["-D"], CultureInfo.InvariantCulture);
+            double smallTime = double.Parse(options["-T"], CultureInfo.InvariantCulture);
+            double largeDistance = double.Parse(options["-L"], CultureInfo.InvariantCulture);
 
             List<Point> kept = new List<Point>();
             kept.Add(log[0]);
