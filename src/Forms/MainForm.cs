@@ -119,11 +119,15 @@ namespace ElteLin.Forms {
         }
 
         /// <summary>
-        /// A tour still being scored is stopped with the window.
+        /// A tour still being scored is stopped with the window. Its completion comes back through
+        /// Invoke and ends with NotBusy, so it is handled before the window's handle goes.
         /// </summary>
         private void MainForm_FormClosing(object sender, FormClosingEventArgs e) {
             if (Engine.Engine.Instance.IsRunning()) {
                 Engine.Engine.Instance.Kill();
+            }
+            while (!MainMenu.Enabled) {
+                Application.DoEvents();
             }
         }
     }
