@@ -53,6 +53,19 @@ namespace ElteLin.Tests
             return path;
         }
 
+        /// <summary>
+        /// Adds a tour of a GPX log as Tours does and waits for its completion; true on an error.
+        /// </summary>
+        private static bool ScoreTour(string player, string contact, string log, double small, long time, double large)
+        {
+            bool error = true;
+            ManualResetEvent done = new ManualResetEvent(false);
+            Engine.Engine.Instance.AddTour(player, contact, log, "gpx", small, time, large,
+                delegate(bool e) { error = e; done.Set(); });
+            Assert.True(done.WaitOne(60000));
+            return error;
+        }
+
         [Fact]
         public void NewEventTakesPlayingFieldScriptAndMakesWaypointFile()
         {
@@ -110,13 +123,7 @@ namespace ElteLin.Tests
             // 1000 m jump threshold.
             string merged = new GPSBabel.GPSBabel().CreateMergedLogFile(
                 WriteLog("one.gpx", 0, 47.0, 47.0005, 47.001), WriteLog("two.gpx", 3, 47.0015, 47.002), "", "gpx");
-
-            bool error = true;
-            ManualResetEvent done = new ManualResetEvent(false);
-            Engine.Engine.Instance.AddTour("Alice", "alice@example.org", merged, "gpx", 2, 2, 1000,
-                delegate(bool e) { error = e; done.Set(); });
-            Assert.True(done.WaitOne(60000));
-            Assert.False(error);
+            Assert.False(ScoreTour("Alice", "alice@example.org", merged, 2, 2, 1000));
             File.Delete(merged);
 
             DataTable tours = new DataTable();
@@ -138,13 +145,11 @@ namespace ElteLin.Tests
         {
             NewEvent("Comma");
             string log = WriteLog("one.gpx", 0, 47.0, 47.0005, 47.001, 47.0015, 47.002);
-            ManualResetEvent done = new ManualResetEvent(false);
             // Steps of 56 m are kept with 50.5 m as the small distance, but not with 505 m.
             CultureInfo.DefaultThreadCurrentCulture = new CultureInfo("de-DE");
             try
             {
-                Engine.Engine.Instance.AddTour("Carl", "", log, "gpx", 50.5, 2, 1000.5, delegate(bool e) { done.Set(); });
-                Assert.True(done.WaitOne(60000));
+                Assert.False(ScoreTour("Carl", "", log, 50.5, 2, 1000.5));
             }
             finally
             {
@@ -200,9 +205,7 @@ namespace ElteLin.Tests
         {
             NewEvent("Deleted");
             string log = WriteLog("one.gpx", 0, 47.0, 47.0005, 47.001);
-            ManualResetEvent done = new ManualResetEvent(false);
-            Engine.Engine.Instance.AddTour("Bob", "", log, "gpx", 2, 2, 100, delegate(bool e) { done.Set(); });
-            Assert.True(done.WaitOne(60000));
+            Assert.False(ScoreTour("Bob", "", log, 2, 2, 100));
 
             Assert.Equal("Bob", Database.Database.Instance.GetPlayerNameForTour(1));
             Database.Database.Instance.DeleteTour(1);
