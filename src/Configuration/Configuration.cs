@@ -43,12 +43,12 @@ namespace ElteLin.Configuration
         public static Configuration Deserialize()
         {
             XmlSerializer serializer = new XmlSerializer(typeof(Configuration));
-            StreamReader writer;
+            StreamReader reader;
             try
             {
                 // Only FileNotFoundException falls back to defaults; a missing directory, access
                 // denial or malformed XML propagates to the caller.
-                writer = File.OpenText(ConfigFile);
+                reader = File.OpenText(ConfigFile);
             }
             catch (FileNotFoundException)
             {
@@ -60,11 +60,11 @@ namespace ElteLin.Configuration
             Configuration c;
             try
             {
-                c = (Configuration)serializer.Deserialize(writer);
+                c = (Configuration)serializer.Deserialize(reader);
             }
             finally
             {
-                writer.Close();
+                reader.Close();
             }
             return c;
         }
