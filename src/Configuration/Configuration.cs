@@ -6,7 +6,7 @@ using System.Xml.Serialization;
 namespace ElteLin.Configuration
 {
     /// <summary>
-    /// Field initialisers repeat the DEFAULT constants, so a new instance or a missing file yields
+    /// Field initialisers use the DEFAULT constants, so a new instance or a missing file yields
     /// the same values as UseDefaults.
     /// </summary>
     [Serializable]
@@ -16,9 +16,9 @@ namespace ElteLin.Configuration
         private const int DEFAULTSMALLTIMETHRESHOLD = 2;
         private const double DEFAULTLARGEDISTANCETHRESHOLD = 100;
         private static string ConfigFile;
-        private double _SmallSegmentDistanceThreshold = 2;
-        private long _SmallSegmentTimeThreshold = 2;
-        private double _LargeSegmentDistanceThreshold = 100;
+        private double _SmallSegmentDistanceThreshold = DEFAULTSMALLDISTANCETHRESHOLD;
+        private long _SmallSegmentTimeThreshold = DEFAULTSMALLTIMETHRESHOLD;
+        private double _LargeSegmentDistanceThreshold = DEFAULTLARGEDISTANCETHRESHOLD;
 
         static Configuration()
         {
