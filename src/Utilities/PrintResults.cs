@@ -51,14 +51,14 @@ namespace ElteLin.Utilities
 		)
 		{
 			Font font = new Font("Arial", 10);
-			float fontHieght = font.GetHeight(e.Graphics);
+			float fontHeight = font.GetHeight(e.Graphics);
 			
 			Font titleFont = new Font("Arial", 20, FontStyle.Bold);
 			float titleHeight = titleFont.GetHeight(e.Graphics);
 
 			Brush foreCol = Brushes.Black;
 
-			string[] spaltA;
+			string[] columns;
 			int i, j;
 			float yPos = e.MarginBounds.Top;
 			// Columns share the margin width equally, so 750 units over 5 columns gives 150 each.
@@ -77,7 +77,7 @@ namespace ElteLin.Utilities
 				e.Graphics.DrawString("Results For Event: " + Program.EventName, titleFont, foreCol, e.MarginBounds.Left, yPos);
 				yPos += titleHeight;
 				e.Graphics.DrawString(DateTime.Now.ToString("f"), font, foreCol, e.MarginBounds.Left, yPos);
-				yPos += fontHieght;
+				yPos += fontHeight;
 				yPos += 25;
 			}
 
@@ -86,13 +86,13 @@ namespace ElteLin.Utilities
 			for (i = startTableLine; i < tableEntries.Count; i++)
 			{
 				xPos = e.MarginBounds.Left;
-				spaltA = tableEntries[i].Split('\t');
-				for (j = 0; j < spaltA.Length; j++)
+				columns = tableEntries[i].Split('\t');
+				for (j = 0; j < columns.Length; j++)
 				{
-					e.Graphics.DrawString(string.Format("{0}", spaltA[j]), font, foreCol, xPos, yPos);
+					e.Graphics.DrawString(string.Format("{0}", columns[j]), font, foreCol, xPos, yPos);
 					xPos += columnWidth;
 				}
-				yPos += fontHieght + 4;
+				yPos += fontHeight + 4;
 				e.Graphics.DrawLine(Pens.Black, new Point(e.MarginBounds.Left, (int)yPos), new Point(e.MarginBounds.Right, (int)yPos));
 				yPos += 4;
 				// Kept in a field so the next PrintPage call resumes at the first row not yet
@@ -100,13 +100,13 @@ namespace ElteLin.Utilities
 				startTableLine++;
 				// Stop within three text lines of the bottom margin, leaving room for the page
 				// number.
-				if (yPos >= e.MarginBounds.Bottom - fontHieght * 3)
+				if (yPos >= e.MarginBounds.Bottom - fontHeight * 3)
 				{
 					break;
 				}
 			}			
 
-			yPos = e.MarginBounds.Bottom - fontHieght;
+			yPos = e.MarginBounds.Bottom - fontHeight;
 			e.Graphics.DrawString(string.Format("Page {0}", PageNum + 1), font, foreCol, e.MarginBounds.Left, yPos);
 
 			PageNum++;
@@ -141,8 +141,8 @@ namespace ElteLin.Utilities
 				startTableLine = 0;
 				Database.Database.Instance.GetTours(tableEntries);
 				// The column count comes from the first row's tab-separated fields.
-				string[] spaltA = tableEntries[0].Split('\t');
-				numColumns = spaltA.Length;
+				string[] columns = tableEntries[0].Split('\t');
+				numColumns = columns.Length;
 				printDoc.Print();
 			}
 		}
