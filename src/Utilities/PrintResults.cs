@@ -89,7 +89,7 @@ namespace ElteLin.Utilities
 				columns = tableEntries[i].Split('\t');
 				for (j = 0; j < columns.Length; j++)
 				{
-					e.Graphics.DrawString(string.Format("{0}", columns[j]), font, foreCol, xPos, yPos);
+					e.Graphics.DrawString(columns[j], font, foreCol, xPos, yPos);
 					xPos += columnWidth;
 				}
 				yPos += fontHeight + 4;
@@ -141,8 +141,7 @@ namespace ElteLin.Utilities
 				startTableLine = 0;
 				Database.Database.Instance.GetTours(tableEntries);
 				// The column count comes from the first row's tab-separated fields.
-				string[] columns = tableEntries[0].Split('\t');
-				numColumns = columns.Length;
+				numColumns = tableEntries[0].Split('\t').Length;
 				printDoc.Print();
 			}
 		}
