@@ -8,9 +8,7 @@ namespace ElteLin.Utilities
     {
         public string CompanyName()
         {
-            Type exectype = typeof(ProductInfo);
-            Assembly execasm = exectype.Assembly;
-            Attribute[] attrs = Attribute.GetCustomAttributes(execasm);
+            Attribute[] attrs = Attribute.GetCustomAttributes(typeof(ProductInfo).Assembly);
 
             foreach (Attribute attr in attrs)
             {
