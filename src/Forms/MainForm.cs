@@ -40,7 +40,7 @@ namespace ElteLin.Forms {
 
         /// <summary>
         /// Shows Dialog with Filter and runs Command on the chosen file. An exception shows as a
-        /// warning, otherwise the summary of the event is shown again.
+        /// warning, otherwise the summary of the event and its results are shown again.
         /// </summary>
         private void EventCommand(FileDialog Dialog, string Filter, Action<string> Command) {
             Dialog.Filter = Filter;
@@ -50,6 +50,7 @@ namespace ElteLin.Forms {
             try {
                 Command(Dialog.FileName);
                 ShowEvent();
+                ResultsView.ShowResults();
             }
             catch (Exception ex) {
                 MessageBox.Show(ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
